@@ -1,7 +1,6 @@
 using BLL;
 using CommonFun;
 using Module;
-using System;
 using System.Threading.Tasks;
 
 namespace Console
