@@ -19,14 +19,14 @@ namespace DAL
                {
                   return this.Add(new User() { ID = p_UserID, UserName = "demo_user" });
                });
-            // The added user from this task is discarded; only the later BuliderUser result is
+            // The added user from this task is discarded; only the later BuildUser result is
             // returned.
             await ta;
             lg.ShowThread("DAL执行中");
 
             Task<User> t = Task<User>.Factory.StartNew(() => 
             {
-                return this.BuliderUser(p_UserID);
+                return this.BuildUser(p_UserID);
             });
             await t;
             lg.ShowThread("DAL执行后");
@@ -58,7 +58,7 @@ namespace DAL
             p_User.ID = 10;
             return p_User;
         }
-        public User BuliderUser(Int64 id)
+        public User BuildUser(Int64 id)
         {
             LogFun LG = new LogFun();
             LG.ShowThread("User执行中");
